@@ -1,0 +1,8 @@
+/// <summary>
+/// Where a scored point came from.
+/// </summary>
+public enum ScoreSource
+{
+    Ice,
+    Catch
+};
