@@ -21,7 +21,7 @@ public class WaitingLineTests
         line.SpawnCooldown = 2;
         Engine.Frame(1);
         Assert.IsType<Kid>(line.m_peopleInLine[0]);
-        Engine.Frame(5);
+        Engine.Frame(1);
         line.SetFreeSlot(0);
         Game.instance.paused = true;
         Engine.Frame(5);
@@ -43,6 +43,7 @@ public class WaitingLineTests
         Assert.Equal(1, to);
         Assert.False(line.GetNextAvailableSlot(1, out to));
         line.SetUsedSlot(3, kid);
+        line.SetFreeSlot(0);
         Assert.Same(kid, line.GetKidWaitingIceCream());
     }
 
